@@ -1,0 +1,8 @@
+namespace Contracts.Data.Auth
+{
+    public enum ApplicationTypes
+    {
+        JavaScript = 0,
+        NativeConfidential = 1
+    }
+}

@@ -1,0 +1,9 @@
+namespace Contracts.Data
+{
+    public enum ElementHeaderState
+    {
+        Unknown,
+        Found,
+        NotFound
+    }
+}

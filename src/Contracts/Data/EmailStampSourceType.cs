@@ -1,0 +1,13 @@
+using System.Runtime.Serialization;
+
+namespace Contracts.Data
+{
+    [DataContract]
+    public enum EmailStampSourceType
+    {
+        [EnumMember]
+        ProjectName,
+        [EnumMember]
+        Attribute
+    }
+}

@@ -1,0 +1,8 @@
+namespace Contracts.Data
+{
+    public enum FileServerSyncRuleType
+    {
+        Interval,
+        Time
+    }
+}

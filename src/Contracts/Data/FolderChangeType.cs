@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+
+namespace Contracts.Data
+{
+    [DataContract]
+    public enum FolderChangeType
+    {
+        [EnumMember]
+        Add,
+        [EnumMember]
+        Change,
+        [EnumMember]
+        Delete
+    }
+}

@@ -1,0 +1,11 @@
+namespace Contracts.Data
+{
+    public enum GroupByField
+    {
+        None,
+        Assignee = None,
+        EnumAttribute,
+        Date,
+        TaskStatus
+    }
+}

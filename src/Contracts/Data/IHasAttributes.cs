@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Contracts.Data
+{
+    public interface IHasAttributes : IImportTarget
+    {
+        List<AttributeInfo> attributes { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Contracts.Data
+{
+    public interface IImportTarget
+    {
+        EntityID id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Contracts.Data
+{
+    public interface IMaterialized
+    {
+        void AfterMaterialized();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Contracts.Data
+{
+    public interface IPersistedQueueable
+    {
+        string QueueHash{get;}
+    }
+}

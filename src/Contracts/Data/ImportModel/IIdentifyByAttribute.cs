@@ -1,0 +1,7 @@
+namespace Contracts.Data.ImportModel
+{
+    public interface IIdentifyByAttribute
+    {
+        void IdentifyByAttribute(IAttribute attrib);
+    }
+}

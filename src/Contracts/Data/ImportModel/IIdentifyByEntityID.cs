@@ -1,0 +1,7 @@
+namespace Contracts.Data.ImportModel
+{
+    public interface IIdentifyByEntityID
+    {
+        void IdentifyByEntityID(EntityID entity_id);
+    }
+}

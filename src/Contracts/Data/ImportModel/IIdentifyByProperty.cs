@@ -1,0 +1,7 @@
+namespace Contracts.Data.ImportModel
+{
+    public interface IIdentifyByProperty
+    {
+        void IdentifyByProperty(string property_name);
+    }
+}

@@ -1,0 +1,10 @@
+namespace Contracts.Data.ImportModel
+{
+    public enum ImportAction
+    {
+        Create,
+        Update,
+        OnlySetReferences
+    }
+
+}

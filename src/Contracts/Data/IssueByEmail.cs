@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using Contracts.Reports;
+
+namespace Contracts.Data {
+	[DataContract]
+	public class IssueByEmail : IssueAction {
+		[DataMember]
+		public bool zip;
+		[DataMember]
+		public string notes = "";
+		[DataMember]
+		public string subject = "";
+	}
+}

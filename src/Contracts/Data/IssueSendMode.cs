@@ -1,0 +1,13 @@
+namespace Contracts.Data
+{
+    using System.Runtime.Serialization;
+
+    [DataContract]
+    public enum IssueSendMode
+    {
+        [EnumMember]
+        To,
+        [EnumMember]
+        CC,
+    }
+}

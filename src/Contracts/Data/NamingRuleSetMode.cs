@@ -1,0 +1,15 @@
+using System.Runtime.Serialization;
+using System.Reflection;
+
+namespace Contracts.Data
+{
+    [DataContract]
+    [Obfuscation(Exclude = true, ApplyToMembers = true)]
+    public enum NamingRuleSetMode
+    {
+        [EnumMember]
+        MatchesAll,
+        [EnumMember]
+        MatchesOne
+    }
+}

@@ -1,0 +1,9 @@
+namespace Contracts.Data
+{
+    public enum PaperSizeUnitType
+    {
+        MM,
+        Inches,
+        Pixels
+    }
+}

@@ -1,0 +1,14 @@
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+
+namespace Contracts.Data
+{
+    [DataContract]
+    public enum PermissionType
+    {
+        [EnumMember]
+        Explicit,
+        [EnumMember]
+        PermissionSet
+    }
+}

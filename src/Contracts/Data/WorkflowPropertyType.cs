@@ -1,0 +1,9 @@
+namespace Contracts.Data
+{
+    public enum WorkflowPropertyType
+    {
+        Invisible,
+        Required,
+        Optional
+    }
+}

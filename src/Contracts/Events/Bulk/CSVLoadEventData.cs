@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Contracts.Events.Bulk
+{
+	[DataContract]
+	public class CSVLoadEventData : EventData
+	{
+	}
+}

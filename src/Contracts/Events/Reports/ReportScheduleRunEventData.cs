@@ -1,0 +1,12 @@
+using Contracts.Data;
+using System.Runtime.Serialization;
+
+namespace Contracts.Events.Reports
+{
+	[DataContract]
+	public class ReportScheduleRunEventData : EventData
+	{
+		[DataMember]
+		public EntityID report_schedule_id;
+	}
+}

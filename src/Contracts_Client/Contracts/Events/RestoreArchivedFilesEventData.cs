@@ -1,0 +1,10 @@
+using System.Runtime.Serialization;
+
+namespace Contracts.Events
+{
+    [DataContract]
+    public class RestoreArchivedFilesEventData : EventData
+    {
+        [DataMember] public string package_path;
+    }
+}

@@ -1,0 +1,15 @@
+namespace Contracts.Events.Files
+{
+    using System.Runtime.Serialization;
+
+    using Contracts.Data;
+
+    [DataContract]
+    public class PackageFileEventData : EventData
+    {
+        [DataMember]
+        public EntityID file_id;
+        [DataMember]
+        public int version;
+    }
+}

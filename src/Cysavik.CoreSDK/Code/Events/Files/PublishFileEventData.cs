@@ -1,0 +1,44 @@
+namespace Contracts.Events.Files
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Runtime.Serialization;
+
+    using Contracts.Data;
+
+    [DataContract]
+    public class PublishFileEventData : EventData
+    {
+        [DataMember]
+        public EntityID file_id;
+        [DataMember]
+        public int version = -1;
+        [DataMember]
+        public DateTime available_until = DateTime.MinValue;
+        [DataMember]
+        public bool send_email;
+        [DataMember]
+        public string password = "";
+        [DataMember]
+        public bool include_password_in_email;
+        [DataMember]
+        public bool show_dl_page;
+        [DataMember]
+        public string display_name = "";
+        [DataMember]
+        public List<string> emails = new List<string>();
+        [DataMember]
+        public bool track_file;
+        [DataMember]
+        public bool track_contacts;
+        [DataMember]
+        public string description = "";
+        [DataMember]
+        public string additional_note = "";
+        [DataMember]
+        public List<PublishedFileNotification> notifications;
+
+        [DataMember]
+        public long? download_page_id;
+    }
+}

@@ -1,0 +1,5 @@
+using Contracts.Data;
+
+namespace Contracts.Expressions.Clauses
+{
+}

@@ -1,0 +1,5 @@
+using Contracts.Expressions.CommonFunctions;
+
+namespace Contracts.Expressions.Clauses
+{
+}

@@ -1,0 +1,8 @@
+namespace Contracts.Expressions.Clauses
+{
+    public enum BooleanOperatorType
+    {
+        AND,
+        OR,
+    }
+}

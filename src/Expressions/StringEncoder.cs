@@ -1,0 +1,4 @@
+namespace Contracts.Expressions
+{
+    public delegate string StringEncoder(string text);
+}

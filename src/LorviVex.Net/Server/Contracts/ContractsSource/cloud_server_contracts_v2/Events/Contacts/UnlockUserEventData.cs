@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+using Contracts.Data;
+
+namespace Contracts.Events.Contacts
+{
+    [DataContract]
+    public class UnlockUserEventData : EventData
+    {
+        [DataMember]
+        public EntityID user_id;
+    }
+
+}

@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+
+using Contracts.Data;
+using Contracts.Events.Projects;
+
+namespace Contracts.Events.Folders
+{
+
+    [DataContract]
+    public class UpdateFolderRuleEventData : ProjectEventData
+    {
+        [DataMember]
+        public EntityID folder_id;
+        [DataMember]
+        public List<string> extensions;
+        [DataMember]
+        public bool inherit_permissions;
+        [DataMember]
+        public bool inherit_file_attributes;
+        [DataMember]
+        public List<EntityPermission> changed_user_access;
+        [DataMember]
+        public List<EntityPermission> changed_group_access;
+        [DataMember]
+        public List<EntityID> file_change_attribs_to_delete;
+        [DataMember]
+        public List<AttributeInfo> file_change_attribs_to_set;
+        [DataMember]
+        public List<EntityID> file_attribs_to_delete;
+        [DataMember]
+        public Dictionary<AttributeInfo, List<string>> file_attribs_to_set;
+        [DataMember]
+        public List<NamingRuleSet> modified_naming_sets;
+        [DataMember]
+        public Dictionary<EntityID, string> deleted_naming_sets;
+        [DataMember]
+        public bool is_managed;
+        [DataMember]
+        public List<EntityPermission> changed_role_access;
+        [DataMember]
+        public EntityID create_from_other_folder_id;
+        [DataMember]
+        public HashSet<EntityID> deleted_group_access;
+        [DataMember]
+        public HashSet<EntityID> deleted_role_access;
+        [DataMember]
+        public HashSet<EntityID> deleted_user_access;
+        [DataMember]
+        public byte[] workflow_properties;
+        [DataMember]
+        public DownloadDependencyRuleSaveData download_dependency_rules;
+    }
+}

@@ -1,0 +1,17 @@
+using System.Collections.Concurrent;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using Contracts.Data;
+using Contracts.Events.Projects;
+
+namespace Contracts.Events.TDProjects
+{
+    [DataContract]
+    public class DeleteTDProjectTemplateEventData : EventData
+    {
+        [DataMember]
+        public EntityID template_id;
+        [DataMember]
+        public bool delete_project;
+    }
+}

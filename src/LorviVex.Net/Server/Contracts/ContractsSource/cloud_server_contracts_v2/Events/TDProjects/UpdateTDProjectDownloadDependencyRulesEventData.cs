@@ -1,0 +1,17 @@
+using System.Collections.Concurrent;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using Contracts.Data;
+using Contracts.Events.Projects;
+
+namespace Contracts.Events.TDProjects
+{
+    [DataContract]
+    public class UpdateTDProjectDownloadDependencyRulesEventData : EventData
+    {
+        [DataMember]
+        public EntityID td_project_id;
+        [DataMember]
+        public DownloadDependencyRuleSaveData download_dependency_rule_data;
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Concurrent;
+using System.Xml.Serialization;
+using System.Runtime.Serialization;
+using Contracts.Data;
+using Contracts.Events.Projects;
+
+namespace Contracts.Events.TDProjects
+{
+    [DataContract]
+    public class DownloadTDProjectSharedFileEventData : EventData
+    {
+        [DataMember]
+        public EntityID share_id;
+
+        [DataMember]
+        public bool partial;
+    }
+}

@@ -1,0 +1,8 @@
+namespace Contracts.Data
+{
+    public enum AggregateFunction
+    {
+        Count,
+        Average
+    }
+}

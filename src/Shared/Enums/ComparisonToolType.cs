@@ -1,0 +1,11 @@
+namespace Contracts.Data
+{
+    public enum ComparisonToolType
+    {
+        None,
+        AutoVue,
+        Excel,
+        Word,
+        DiffPDF
+    }
+}

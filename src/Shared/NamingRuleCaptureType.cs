@@ -1,0 +1,9 @@
+namespace Contracts
+{
+    public enum NamingRuleCaptureType
+    {
+        SquareBrackets,
+        RoundBrackets,
+        FreeText
+    }
+}

@@ -1,0 +1,8 @@
+namespace Contracts
+{
+    public enum TreeCellType
+    {
+        Text,
+        Progressbar,
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+using Contracts.DB;
+
+namespace Contracts.Data
+{
+    [DataContract]
+    [System.Reflection.Obfuscation(Exclude=true, ApplyToMembers=true)]
+    public class StatisticInfo
+    {   
+        [DataMember]
+        public string label { get; set; }
+
+        [DataMember]
+        public string data { get; set; }
+    }
+}
