@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Contracts.i18n;
 
 namespace Contracts.Data
 {

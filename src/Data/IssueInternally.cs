@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.ServiceModel;
-using Contracts.Reports;
 
 namespace Contracts.Data {
 	[DataContract]

@@ -1,4 +1,3 @@
-using Contracts.Expressions.Rules;
 using System;
 using System.Runtime.Serialization;
 

@@ -1,5 +1,4 @@
 using Contracts.Expressions.Properties;
-using Contracts.Expressions.Rules;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,7 +7,7 @@ using System.Runtime.Serialization;
 namespace Contracts.Data
 {
 	[Serializable, DataContract, System.Reflection.Obfuscation(Exclude = true, ApplyToMembers = true), WorkflowCreateable("Contact"), WorkflowSettable("Contact")]
-	public class ContactInfo : IHasAttributes, Contracts.Data.IImportTarget, Contracts.Entities.BaseEFEntity, IChangeTrackable, ISynergyEntity, ICloneable, IComparable
+	public class ContactInfo : IHasAttributes, Contracts.Data.IImportTarget, Contracts.Data.BaseEFEntity, IChangeTrackable, ISynergyEntity, ICloneable, IComparable
 	{
 		[DataMember]
 		public EntityID id { get; set; }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Contracts.Data.ClientScripting;
 using System.Runtime.Serialization;
 
 namespace Contracts.Data

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using Contracts.Data;
-using Contracts.Reports;
 using Contracts.Expressions.Properties;
 
 namespace Contracts.Data {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Serialization;
-using Contracts.Database;
 using Contracts.Expressions.Properties;
 
 namespace Contracts.Data

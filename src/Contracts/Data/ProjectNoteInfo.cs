@@ -1,5 +1,4 @@
 using System;
-using Contracts.Database;
 
 namespace Contracts.Data
 {

@@ -71,7 +71,7 @@ namespace Contracts.Data
 		/// <returns>true if this reference information belongs to a cad drawing, otherwise false.</returns>
 		public bool IsCadDrawingType()
 		{
-			if (doc_type == DocumentType.TDNative
+			if (doc_type == DocumentType.DWG
 				|| doc_type == DocumentType.DWF)
 			{
 				return true;

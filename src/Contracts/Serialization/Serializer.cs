@@ -6,6 +6,7 @@ using Contracts.DocManagement;
 using Contracts.Responses;
 using System.IO;
 using Contracts.Data;
+using FileInfo = Contracts.Data.FileInfo;
 using System.Reflection;
 
 namespace Contracts.Serialization

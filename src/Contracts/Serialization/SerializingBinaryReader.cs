@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 
 using Contracts.Data;
+using FileInfo = Contracts.Data.FileInfo;
 using Contracts.DocManagement;
 using Contracts.Responses;
 using System.Reflection;

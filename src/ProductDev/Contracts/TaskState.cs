@@ -11,7 +11,6 @@ namespace Contracts.Data
 	using System.Reflection;
 	using System.Dynamic;
 
-	using Contracts.Data.EF;
 	using Contracts.Expressions.Properties;
 
 	using ZetaLongPaths;

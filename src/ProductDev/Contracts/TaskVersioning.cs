@@ -5,7 +5,6 @@ namespace Contracts.Data
 	using System.Runtime.Serialization;
 	using System.Reflection;
 
-	using Contracts.Data.EF;
 
 	[DataContract]
 	[Obfuscation( Exclude = true, ApplyToMembers = true )]

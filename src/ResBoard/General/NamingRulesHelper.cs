@@ -68,7 +68,7 @@ namespace Contracts
 
 						if (!tag_parts.ContainsKey(v))
 						{
-							tag_parts[v] = is_normal ? NamingRuleCaptureType.Alphabetical : NamingRuleCaptureType.Numerical;
+							tag_parts[v] = is_normal ? NamingRuleCaptureType.RoundBrackets : NamingRuleCaptureType.SquareBrackets;
 						}
 
 						is_normal = false;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using Contracts.Collab;
 using System.Runtime.Serialization;
 
 namespace Contracts.Events.Notes

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Contracts.DB;
 
 namespace Contracts.Data
 {

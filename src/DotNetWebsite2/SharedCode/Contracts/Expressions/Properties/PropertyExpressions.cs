@@ -134,7 +134,7 @@ public class EntityPropertyExpressionInfo<T> : ObjectPropertyExpressionInfo<T> w
 
     }
 
-	public class EntityAttribute : Attribute
+	public class EntityAttribute : System.Attribute
 	{
 		public EntityAttribute ()
 		{}
@@ -370,7 +370,7 @@ public class EntityPropertyExpressionInfo<T> : ObjectPropertyExpressionInfo<T> w
 	}
 
 	[AttributeUsage(AttributeTargets.Property | AttributeTargets.Field, AllowMultiple = true)]
-	public class PropertyExpressionAttribute : Attribute
+	public class PropertyExpressionAttribute : System.Attribute
 	{
 		private string _name;
 

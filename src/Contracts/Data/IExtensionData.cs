@@ -1,0 +1,6 @@
+namespace Contracts.Data
+{
+    public interface IExtensionData
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Contracts.Data
+{
+    [DataContract]
+    public enum SearchLimitOption
+    {
+    }
+}

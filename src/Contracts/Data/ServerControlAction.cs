@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Contracts.Data
+{
+    [DataContract]
+    public enum ServerControlAction
+    {
+        [EnumMember]
+        AutoTune
+    }
+}

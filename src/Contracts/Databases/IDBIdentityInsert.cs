@@ -1,0 +1,6 @@
+namespace Contracts.Databases
+{
+    public interface IDBIdentityInsert
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace Contracts.DocManagement
+{
+    [DataContract]
+    public enum ReferenceType
+    {
+    }
+}
