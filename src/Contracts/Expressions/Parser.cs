@@ -40,7 +40,7 @@ public static class Parser
             return parameters.simple_parser(command_name, tokens, parameters);
         }
 
-        if (command_name == "endif")
+        if (command_name == "endif" || command_name.StartsWith("else"))
         {
             //Has to be handled in the calling function
             return null;
@@ -211,6 +211,7 @@ public static class Parser
                     {
                         is_token_not = true;
                         tokens.Dequeue();
+                        continue;
                     }
                     else
                         throw new Exception("Unexpected operator " + token.token + " in comparison " + parameters.current);
@@ -234,7 +235,6 @@ public static class Parser
                     //func and
                     var clause_1 = boolean_clauses[boolean_clauses.Count - 1];
                     boolean_clauses.Remove(clause_1);
-                    clause_1.is_not = is_token_not;
                     is_token_not = false;
 
                     var and_clause = new BooleanOperatorClause(clause_1, BooleanOperatorType.AND, ParseComparison(tokens, in_group, parameters), parameters);
@@ -248,7 +248,6 @@ public static class Parser
                     //func or
                     var clause_1 = boolean_clauses[boolean_clauses.Count - 1];
                     boolean_clauses.Remove(clause_1);
-                    clause_1.is_not = is_token_not;
                     is_token_not = false;
 
                     var or_clause = new BooleanOperatorClause(clause_1, BooleanOperatorType.OR,

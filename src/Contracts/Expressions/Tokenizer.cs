@@ -175,7 +175,7 @@ public static class Tokenizer
                 {
                     literal.Append(cur_char);
                 }
-                else if (i < comparison.Length - 3 && String.Compare(comparison.Substring(i + 1, 2), "ND", true) == 0)
+                else if (i < comparison.Length - 3 && String.Compare(comparison.Substring(i + 1, 2), "ND", true) == 0 && !Char.IsLetterOrDigit(comparison[i + 3]))
                 {
                     GobbleLiteralToken(literal, tokens, i - literal.Length);
                     tokens.Enqueue(new OperatorToken(Operator.And, i));
@@ -190,7 +190,7 @@ public static class Tokenizer
                 {
                     literal.Append(cur_char);
                 }
-                else if (i < comparison.Length - 2 && (comparison[i + 1] == 'R' || comparison[i + 1] == 'r'))
+                else if (i < comparison.Length - 2 && (comparison[i + 1] == 'R' || comparison[i + 1] == 'r') && !Char.IsLetterOrDigit(comparison[i + 2]))
                 {
                     GobbleLiteralToken(literal, tokens, i - literal.Length);
                     tokens.Enqueue(new OperatorToken(Operator.Or, i));

@@ -191,8 +191,8 @@ Please do not reply to this email.
     <HTML><BODY>{StartOfEmail}
         Hello,<BR/><BR/>
         You are receiving this email because {Contact.Name} has notified you about the following issue set. Click <a href=""{Link}"">here</a> to go the issue set.<BR/><BR/>
-        Name: {IssueFileSet.Name}<BR/><BR/>
-        Description: {IssueFileSet.Description} <BR/><BR/>
+        Name: {IssuedFileSet.Name}<BR/><BR/>
+        Description: {IssuedFileSet.Description} <BR/><BR/>
         Notes: {AdditionalNote} <BR/><BR/>
     {EndOfEmail}</BODY></HTML>
 ");

@@ -491,7 +491,7 @@ public class EntityPropertyExpressionInfo<T> : ObjectPropertyExpressionInfo<T> w
 			Type t = o.GetType();
 
 			Type g = null;
-			if (t.IsPrimitive || o is string || o is EntityID || o is DateTime)
+			if (t.IsPrimitive || t.IsEnum || o is string || o is EntityID || o is DateTime)
 				g = typeof(SimplePropertyExpressionInfo<>);
             else if (o is ISynergyEntity)
                 g = typeof(EntityPropertyExpressionInfo<>);
@@ -512,7 +512,7 @@ public class EntityPropertyExpressionInfo<T> : ObjectPropertyExpressionInfo<T> w
             string[] parts = property_expression.Split('.');
             if (parts.Length == 0)
                 return false;
-            if (parts[0] != name)
+            if (String.Compare(parts[0], name, true) != 0)
                 return false;
 
             PropertyExpressionInfo curr = input;
