@@ -22,7 +22,7 @@ namespace Contracts
 					var dictionary = new XmlDictionary();
 
 					type_name = dictionary.Add(type.Name);
-					type_namespace = dictionary.Add("http://www.velrarix.com/");
+					type_namespace = dictionary.Add("http://www.velrarix.com/" + type.Namespace);
 
 					return true;
 				}
