@@ -412,7 +412,7 @@ namespace Contracts.Serialization
                 return;
             Write(ac.name);
             Write(ac.constraint);
-            this.RegisterHeaderEntity(EntityType.Attribute, empty);
+            this.RegisterHeaderEntity(EntityType.AttributeConstraint, empty);
         }
 
         private void RegisterHeaderEntity(EntityType type, EntityID fake_id)

@@ -247,23 +247,31 @@ namespace Contracts.Serialization
                 case AttributeType.Real:
                     var rv = new AttributeValue();
                     rv.value_id = eid;
-                    rv.Value = this.ReadDouble();
+                    if (has_value) {
+                        rv.Value = this.ReadDouble();
+                    }
                     return rv;
                 case AttributeType.Enum:
                     var ev = new AttributeValue();
                     ev.value_id = eid;
-                    ev.enum_id = this.ReadEntityID();
-                    ev.Value = this.ReadString();
+                    if (has_value) {
+                        ev.enum_id = this.ReadEntityID();
+                        ev.Value = this.ReadString();
+                    }
                     return ev;
                 case AttributeType.YesNo:
                     var yesno_value = new AttributeYesNoValue();
                     yesno_value.value_id = eid;
-                    yesno_value.YesNo = (AttributeYesNo)ReadInt16();
+                    if (has_value) {
+                        yesno_value.YesNo = (AttributeYesNo)ReadInt16();
+                    }
                     return yesno_value;
                 case AttributeType.Integer:
                     var iv = new AttributeValue();
                     iv.value_id = eid;
-                    iv.Value = this.ReadInt32();
+                    if (has_value) {
+                        iv.Value = this.ReadInt32();
+                    }
                     return iv;
                 case AttributeType.String:
                     var sv = new AttributeValue();
@@ -465,7 +473,8 @@ namespace Contracts.Serialization
                 var t = this.ReadString();
                 #region List<FolderColumn>
                 if (t.Equals("List<FolderColumn>")) {
-                    var r = new DataOperationResponse<List<FolderColumn>>(request_id);
+                    var r = new DataOperationResponse<List<FolderColumn>>(request_id, level, err_msg);
+                    r.ServerEventID = server_evt_id;
                     if (ReadBoolean()) {
                         r.data = new List<FolderColumn>();
                         Read(r.data);
@@ -475,7 +484,8 @@ namespace Contracts.Serialization
                 #endregion
                 #region List<EntityID>
                 if(t.Equals("List<EntityID>")) {
-                    var r = new DataOperationResponse<List<EntityID>>(request_id);
+                    var r = new DataOperationResponse<List<EntityID>>(request_id, level, err_msg);
+                    r.ServerEventID = server_evt_id;
                     if(ReadBoolean()) {
                         r.data = new List<EntityID>();
                         Read(r.data);

@@ -39,7 +39,7 @@ namespace Contracts.Serialization
         {
 
             Type version_type = GetWriterType(serializer_version);
-            if (version_type == null)
+            if (version_type == null || version_type == typeof(SerializingBinaryWriter))
                 return new SerializingBinaryWriter(s);
 
             ConstructorInfo info = version_type.GetConstructor(new Type[] {typeof (Stream)});

@@ -44,5 +44,9 @@ namespace Contracts.Responses
 			: base( level, message )
 		{
 		}
+		public DataOperationResponse( long client_id, OperationResponseLevel level, String message )
+			: base( client_id, level, message )
+		{
+		}
 	}
 }
