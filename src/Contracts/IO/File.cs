@@ -289,7 +289,8 @@ namespace Contracts.IO
             try
             {
                 if(string.IsNullOrWhiteSpace(path)) throw new ArgumentException("Path cannot be null", "path");
-                return ZlpIOHelper.ReadAllText(path).Split(new string[]{Environment.NewLine}, StringSplitOptions.None);
+                var lines = ZlpIOHelper.ReadAllText(path).Split(new string[]{Environment.NewLine}, StringSplitOptions.None);
+                return lines.Last() == "" ? lines.Take(lines.Length - 1).ToArray() : lines;
             }
 
             catch (Exception E)
