@@ -40,7 +40,7 @@ namespace Contracts.Data
 			var access_list = new System.Collections.Generic.List<RoleAccessType>();
 			foreach (RoleAccessType val in Enum.GetValues(typeof(RoleAccessType)))
 			{
-				if ((val & u_access) == val)
+				if (val != RoleAccessType.None && (val & u_access) == val)
 				{
 					access_list.Add(val);
 				}
