@@ -165,7 +165,7 @@ namespace Contracts.Data
 	[Obfuscation(ApplyToMembers = true, Exclude = true)]
 	public class DateRangeQueryValue : QueryValue
 	{
-		DateTime _from_date, _end_date;
+		[DataMember] DateTime _from_date, _end_date;
 
 		public DateRangeQueryValue(DateTime from_date, DateTime end_date) : base() {
 			this._from_date = from_date;

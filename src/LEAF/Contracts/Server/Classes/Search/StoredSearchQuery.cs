@@ -77,7 +77,7 @@ namespace Contracts.Data
 
         public StoredSearchQuery Clone()
         {
-            return new StoredSearchQuery(query, limit_option, limit_id, search_type);
+            return new StoredSearchQuery(query, limit_option, limit_id, search_type) { limit_name = limit_name, search_string = search_string };
         }
     }
 
