@@ -25,6 +25,7 @@ namespace Contracts.Data
 	[KnownType(typeof(CompanyScriptInput))]
 	[KnownType(typeof(JobScriptInput))]
 	[KnownType(typeof(FileConverterScriptInput))]
+	[KnownType(typeof(FileStoreScriptInput))]
 	[KnownType(typeof(PathScriptInput))]
 	[Obfuscation(Exclude = true, ApplyToMembers = true)]
 	public abstract class ScriptInput
