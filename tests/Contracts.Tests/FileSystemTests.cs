@@ -83,6 +83,9 @@ namespace Contracts.Tests
             File.SetLastWriteTimeUtc(file, when);
             Assert.Equal(when, File.GetLastWriteTimeUtc(file));
             Assert.Equal(when, new FileInfo(file).LastWriteTimeUtc);
+            File.SetCreationTimeUtc(file, when.AddDays(-1));
+            Assert.Equal(when.AddDays(-1), File.GetCreationTimeUtc(file));
+            Assert.Equal(when.AddDays(-1), new FileInfo(file).CreatedTimeUtc);
 
             File.SetAttributes(file, FileAttributes.ReadOnly);
             Assert.True(new FileInfo(file).IsReadOnly);
