@@ -1,5 +1,6 @@
 // Replaces LumenWorks.Framework.IO.Csv.CsvReader of the LumenWorks CSV reader (not served by the NuGet registry here):
-// the members that Contracts calls. Comma-separated records, quoted fields with "" escapes, empty lines skipped.
+// the members that Contracts calls. Comma-separated records, quoted fields with "" escapes, empty lines skipped,
+// spaces around an unquoted value trimmed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -55,6 +56,13 @@ namespace LumenWorks.Framework.IO.Csv
             var fields = new List<string>();
             var field = new StringBuilder();
             var quoted = false;
+            var field_quoted = false;
+            Action end_field = () =>
+            {
+                fields.Add(field_quoted ? field.ToString() : field.ToString().Trim());
+                field.Clear();
+                field_quoted = false;
+            };
             while (true)
             {
                 c = _reader.Read();
@@ -70,12 +78,16 @@ namespace LumenWorks.Framework.IO.Csv
                         quoted = false;
                 }
                 else if (c == '"')
-                    quoted = true;
-                else if (c == ',')
                 {
-                    fields.Add(field.ToString());
-                    field.Clear();
+                    if (field.ToString().Trim().Length == 0)
+                    {
+                        field.Clear();
+                        field_quoted = true;
+                    }
+                    quoted = true;
                 }
+                else if (c == ',')
+                    end_field();
                 else if (c == '\r' || c == '\n' || c == -1)
                 {
                     if (c == '\r' && _reader.Peek() == '\n')
@@ -85,7 +97,7 @@ namespace LumenWorks.Framework.IO.Csv
                 else
                     field.Append((char)c);
             }
-            fields.Add(field.ToString());
+            end_field();
             return fields.ToArray();
         }
 

@@ -81,6 +81,7 @@ namespace Contracts.Tests
                 },
                 change_attribs = new List<AttributeInfo> { Attribute(9, AttributeType.String, new AttributeValue("change")) },
             };
+            file.attributes[0].input_mask = "AA-999";
 
             foreach (var version in Versions)
             {
@@ -96,6 +97,7 @@ namespace Contracts.Tests
                 var values = back.attributes.Select(a => a.value.Value).ToList();
                 Assert.Equal(new object[] { "text", 42, 2.5, when, "B", AttributeYesNo.Yes }, values.Take(6));
                 Assert.Equal(Id(50), back.attributes[4].value.enum_id);
+                Assert.Equal("AA-999", back.attributes[0].input_mask);
                 Assert.Equal("Ann", ((AttributeContactValue)back.attributes[6].value).Contact.first_name);
                 var address = ((AttributeAddressValue)back.attributes[7].value).Address;
                 Assert.Equal("Springfield", address.suburb);

@@ -36,6 +36,15 @@ namespace Contracts.Tests
         }
 
         [Fact]
+        public void SpacesAroundUnquotedValuesAreTrimmed()
+        {
+            var response = Parse("File Name, Layout, Title, Date\r\nC-400, L1, Section A ,\r\nC-400, L2, \" Section B \", 2024-01-02\r\n");
+            Assert.Equal(OperationResponseLevel.Ok, response.Level);
+            Assert.Equal(new[] { "Title:L1:Section A", "Date:L1:", "Title:L2: Section B ", "Date:L2:2024-01-02" },
+                Assert.Single(response.data).Fields.Select(f => f.Name + ":" + f.Layout + ":" + f.Value));
+        }
+
+        [Fact]
         public void RegisterWithoutHeaderIsAnError()
         {
             var response = Parse("Title,,\r\nC-001,A1,x\r\n");

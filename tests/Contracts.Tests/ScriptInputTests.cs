@@ -84,6 +84,7 @@ namespace Contracts.Tests
             Assert.Equal("$owner", ((ContactScriptInput)back[3]).variable_string);
             Assert.Equal("/Jobs/A", ((PathScriptInput)back[15]).path_value);
             Assert.Contains("<template_name>NewForumPost</template_name>", inputs[6].GetSerializedData());
+            Assert.Contains("<type_value>Zürich</type_value>", Range("Zürich").GetSerializedData());
         }
 
         [Fact]

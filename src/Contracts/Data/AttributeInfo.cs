@@ -184,6 +184,7 @@ namespace Contracts.Data
                 n.attribute_id = new EntityID(attribute_id.ID, attribute_id.ServerID,
                                                       attribute_id.ServerGUID);
             n.description = description;
+            n.input_mask = input_mask;
             n.name = name;
             n.display_name = display_name;
             n.enum_items = enum_items;

@@ -74,7 +74,7 @@ namespace Contracts.Data
 			using(var ms = new MemoryStream())
 			{
 				serializer.WriteObject(ms, this);
-				serialized_string = Encoding.ASCII.GetString(ms.ToArray());
+				serialized_string = Encoding.UTF8.GetString(ms.ToArray());
 			}
 			return serialized_string;
 		}
