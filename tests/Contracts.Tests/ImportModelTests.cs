@@ -97,12 +97,23 @@ namespace Contracts.Tests
         {
             var project = new Project { Name = "Job", Attributes = AttributeList.Create(new Attribute(JobNumber, "J-100"), new Attribute(new EntityID(12, 1, Guid.Empty), 7)) };
             project.IdentifyByAttribute(project.Attributes.First());
-            var model = new ModelRoot(new[] { project }, null, null);
+            project.IdentifyByEntityID(new EntityID(5, 0, Guid.Empty));
+            var ann = new Contact { FirstName = "Ann", LastName = "Lee" };
+            var folder = new Folder { Name = "Drawings" };
+            folder.Files.Add(new File { Name = "a.dwg" });
+            project.Folders.Add(folder);
+            project.Notes.Add(new ProjectNote { Subject = "Hello", From = ann });
+            var company = new Company { Name = "Acme" };
+            company.StaffContacts.Add(ann);
+            var model = new ModelRoot(new[] { project }, null, new[] { company });
 
-            var back = DataContractTests.RoundTrip<EventData>(new ImportEventData { import_model = model }, typeof(EventData));
-            var project_back = Assert.Single(Assert.IsType<ImportEventData>(back).import_model.Projects);
+            var back = Assert.IsType<ImportEventData>(DataContractTests.RoundTrip<EventData>(new ImportEventData { import_model = model }, typeof(EventData))).import_model;
+            var project_back = Assert.Single(back.Projects);
             Assert.Equal("Job", project_back.Name);
-            Assert.Equal("J-100", project_back.Identity.UniqueID);
+            Assert.Equal(new[] { "J-100", "5 [Local Server]" }, Assert.IsType<MultipleIdentity>(project_back.Identity).Identities.Select(i => i.UniqueID));
+            Assert.Equal("a.dwg", Assert.Single(Assert.Single(project_back.Folders, f => f.Name == "Drawings").Files).Name);
+            Assert.Equal("Ann", Assert.Single(project_back.Notes, n => n.Subject == "Hello").From.FirstName);
+            Assert.Equal("Ann", Assert.Single(Assert.Single(back.Companies, c => c.Name == "Acme").StaffContacts).FirstName);
             Assert.Equal(new object[] { "J-100", 7 }, project_back.Attributes.Select(a => a.Value));
             Assert.Equal(JobNumber, project_back.Attributes.First().AttributeID);
         }

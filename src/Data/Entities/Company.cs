@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
+using System.Runtime.Serialization;
 
 namespace Contracts.Data.ImportModel
 {
+    [DataContract(IsReference = true)]
     [Serializable(), System.Reflection.Obfuscation(Exclude = true, ApplyToMembers = true)]
     public class Company : AttributedImportEntity, IAssociable, IIdentifyByProperty, IIdentifyByAttribute
     {
@@ -15,14 +17,17 @@ namespace Contracts.Data.ImportModel
                 Active = true;
             }
 
+            [DataMember]
             public String Name { get; set; }
 
 
+            [DataMember]
             public bool Active { get; set; }
 
             /// <summary>
             /// Optional list of contacts which includes the staff members of this company
             /// </summary>
+            [DataMember]
             public List<Contact> StaffContacts { get; set; }
            
 
@@ -31,6 +36,7 @@ namespace Contracts.Data.ImportModel
                 this.IsRequired(this, c => c.Name);
             }
 
+            [DataMember]
             public List<Association> Associations { get; set; }
 
             public override string ToString()

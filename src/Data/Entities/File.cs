@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
+using System.Runtime.Serialization;
 
 namespace Contracts.Data.ImportModel
 {
+    [DataContract(IsReference = true)]
     [Serializable, System.Reflection.Obfuscation(Exclude = true, ApplyToMembers = true)]
     public class File : AttributedImportEntity, IAssociable, IIdentifyByAttribute
     {
@@ -13,13 +15,18 @@ namespace Contracts.Data.ImportModel
             Associations = new List<Association>();
         }
 
+        [DataMember]
         public String Name { get; set; }
 
+        [DataMember]
         public List<Association> Associations { get; set; }
 
+        [DataMember]
         public DateTime CreatedDateUtc { get; set; }
 
+        [DataMember]
         public string ImportPath { get; set; }
+        [DataMember]
         public bool DeleteAfterImport { get; set; }
 
         protected override void ValidateRequiredFields(ImportAction action)

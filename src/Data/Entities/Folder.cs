@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Diagnostics.Contracts;
+using System.Runtime.Serialization;
 
 namespace Contracts.Data.ImportModel
 {
+    [DataContract(IsReference = true)]
     [Serializable(), System.Reflection.Obfuscation(Exclude = true, ApplyToMembers = true)]
     public class Folder : AttributedImportEntity, IAssociable, IIdentifyByAttribute
 
@@ -17,12 +19,16 @@ namespace Contracts.Data.ImportModel
             Folders = new List<Folder>();
         }
 
+        [DataMember]
         public String Name { get; set; }
 
+        [DataMember]
         public List<Association> Associations { get; set; }
 
+        [DataMember]
         public List<File> Files { get; set; }
 
+        [DataMember]
         public List<Folder> Folders { get; set; }
 
         protected override void ValidateRequiredFields(ImportAction action)

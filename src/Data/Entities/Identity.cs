@@ -166,6 +166,7 @@ namespace Contracts.Data.ImportModel
      System.Runtime.Serialization.DataContract]
     public class MultipleIdentity : IIdentity
     {
+        [System.Runtime.Serialization.DataMember]
         private List<IIdentity> _identity_list;
 
         public MultipleIdentity(IIdentity first_identity)
