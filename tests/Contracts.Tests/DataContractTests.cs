@@ -10,6 +10,7 @@ using Contracts.Notifications;
 using Contracts.Notifications.Notes;
 using Contracts.Responses;
 using Xunit;
+using FileInfo = Contracts.Data.FileInfo;
 
 namespace Contracts.Tests
 {
@@ -60,6 +61,11 @@ namespace Contracts.Tests
             Assert.IsType<ByteDataResponse>(response);
             Assert.Equal(OperationResponseLevel.Error, response.Level);
             Assert.Equal("boom", response.Message);
+
+            var files = new FileInfoListResponse(5);
+            files.Files.Add(new FileInfo { file_name = "a.dwg" });
+            var files_back = Assert.IsType<FileInfoListResponse>(RoundTrip<OperationResponse>(files, typeof(OperationResponse)));
+            Assert.Equal("a.dwg", Assert.Single(files_back.Files).file_name);
 
             var folder_id = new EntityID(3, 1, Guid.NewGuid());
             var header = new NoteHeader { subject = "Site visit" };

@@ -109,6 +109,7 @@ namespace Contracts.Tests
             {
                 new EntityReportInput("Job", "the job", false, EntityType.Project) { entity_id = new EntityID(4, 1, Guid.Empty) },
                 new CustomReportInput("Custom", "", true, "DatePicker") { value = "2024" },
+                new PrimitiveReportInput("P", "", false, PrimitiveReportInputType.None),
             };
             var serializer = new DataContractSerializer(typeof(List<ReportInput>));
             var stream = new MemoryStream();
@@ -118,7 +119,7 @@ namespace Contracts.Tests
             Assert.Equal(new EntityID(4, 1, Guid.Empty), Assert.IsType<EntityReportInput>(back[0]).entity_id);
             Assert.Equal(EntityType.Project, ((EntityReportInput)back[0]).entity_type);
             Assert.Equal("DatePicker", Assert.IsType<CustomReportInput>(back[1]).user_control_type);
-            Assert.Equal("", new PrimitiveReportInput("P", "", false, default(PrimitiveReportInputType)).type_value);
+            Assert.Equal("", Assert.IsType<PrimitiveReportInput>(back[2]).type_value);
 
             var parameters = new ReportParameters();
             Assert.False(parameters.FileParameters.IncludeHistory);

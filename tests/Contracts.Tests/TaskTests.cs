@@ -9,9 +9,6 @@ namespace Contracts.Tests
     // J13: tasks
     public class TaskTests
     {
-        // TaskDateMode names only None; any other mode means the date is set
-        private const TaskDateMode DateSet = (TaskDateMode)1;
-
         [Fact]
         public void ProgressComesFromChildrenWhenUnset()
         {
@@ -25,8 +22,11 @@ namespace Contracts.Tests
         [Fact]
         public void DaysAndDatesFollowTheDateMode()
         {
-            var task = new TaskItem { due_date_mode = DateSet, due_date_utc = DateTime.UtcNow.Date.AddDays(3), start_date_mode = DateSet, start_date_utc = DateTime.UtcNow.Date.AddDays(-2) };
+            var task = new TaskItem { due_date_mode = TaskDateMode.Absolute, due_date_utc = DateTime.UtcNow.Date.AddDays(3), start_date_mode = TaskDateMode.Absolute, start_date_utc = DateTime.UtcNow.Date.AddDays(-2) };
             Assert.Equal(3, task.DueDays);
+            var back = DataContractTests.RoundTrip(task, typeof(TaskItem));
+            Assert.Equal(TaskDateMode.Absolute, back.due_date_mode);
+            Assert.Equal(3, back.DueDays);
             Assert.Equal(-2, task.StartDays);
             Assert.Equal(task.due_date_utc.ToLocalTime().ToShortDateString(), task.DueDateString);
 

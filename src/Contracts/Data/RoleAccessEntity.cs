@@ -5,5 +5,9 @@ namespace Contracts.Data
     [DataContract]
     public enum RoleAccessEntity
     {
+        [EnumMember]
+        User,
+        [EnumMember]
+        Role
     }
 }

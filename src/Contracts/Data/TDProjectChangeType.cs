@@ -5,5 +5,7 @@ namespace Contracts.Data
     [DataContract]
     public enum TDProjectChangeType
     {
+        [EnumMember]
+        None
     }
 }
