@@ -158,6 +158,11 @@ namespace Contracts.Data
             return is_equal(obj as Address);
         }
 
+        public override int GetHashCode()
+        {
+            return StringComparer.CurrentCultureIgnoreCase.GetHashCode(address1 ?? "");
+        }
+
         public string ToKeyValueString()
         {
             var ret = new StringBuilder();
@@ -479,6 +484,8 @@ namespace Contracts.Data
         {
             CADLayoutInfo result = new CADLayoutInfo();
             result.layout_name = this.layout_name;
+            result.layout_order = this.layout_order;
+            result.inherit_empty_values_from_above = this.inherit_empty_values_from_above;
             if (attributes != null)
                 result.attributes = new List<AttributeInfo>(attributes.Select(x => x.CopyWithNewValue()));
             return result;
@@ -642,8 +649,10 @@ namespace Contracts.Data
         public long id_id { get { if (id != null) return id.ID; return 0; } set { var e = id ?? new EntityID(); id = new EntityID(value, e.ServerID, e.ServerGUID); } }
         public int id_serverid { get { if (id != null) return id.ServerID; return 0; } set { var e = id ?? new EntityID(); id = new EntityID(e.ID, value, e.ServerGUID); } }
 
+        [DataMember]
         public EntityID company_id { get; set; }
 
+        [DataMember]
         public EntityID contact_id { get; set; }
     }
 

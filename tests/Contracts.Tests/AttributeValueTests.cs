@@ -40,11 +40,15 @@ namespace Contracts.Tests
         [Fact]
         public void CopiesKeepOrDropTheValue()
         {
-            var attribute = new AttributeInfo { attribute_id = Id(3), name = "Title", type = AttributeType.String, value = new AttributeValue("x") { value_id = Id(9) } };
+            var attribute = new AttributeInfo { attribute_id = Id(3), name = "Title", type = AttributeType.String, is_visible = false, value = new AttributeValue("x") { value_id = Id(9) } };
             var copy = attribute.Copy();
             Assert.Equal(Id(3), copy.attribute_id);
             Assert.NotSame(attribute.attribute_id, copy.attribute_id);
             Assert.Equal("x", copy.value.Value);
+            Assert.False(copy.is_visible);
+            var empty = attribute.CopyWithNewEmptyValue();
+            Assert.Null(empty.value.value_id);
+            Assert.Null(empty.value.Value);
             Assert.Null(attribute.CopyWithoutValue().value);
             Assert.Null(attribute.CopyWithNewValue().value.value_id);
             Assert.Equal(Id(9), attribute.value.value_id);

@@ -30,6 +30,8 @@ namespace Contracts.Tests
         {
             var ann = new ContactInfo { first_name = "Ann", last_name = "Lee" };
             Assert.Equal("AL", ann.Initials);
+            Assert.Equal("A", new ContactInfo { first_name = "Ann", last_name = "" }.Initials);
+            Assert.Equal("L", new ContactInfo { last_name = "Lee" }.Initials);
             Assert.Equal("Ann Lee", ann.FullName);
             var contacts = new List<ContactInfo> { new ContactInfo { first_name = "Bob", last_name = "Ray" }, ann };
             contacts.Sort();

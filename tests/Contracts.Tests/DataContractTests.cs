@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Xml;
@@ -74,6 +75,22 @@ namespace Contracts.Tests
             Assert.Equal(folder_id, created.folder_id);
             Assert.Null(created.project_id);
             Assert.Equal("Site visit", created.note_header.subject);
+        }
+
+        [Fact]
+        public void ContractsKeepTheirMembers()
+        {
+            var link = RoundTrip(new CompanyContactInfo { company_id = new EntityID(4, 1, Guid.Empty), contact_id = new EntityID(5, 1, Guid.Empty) }, typeof(CompanyContactInfo));
+            Assert.Equal(new EntityID(4, 1, Guid.Empty), link.company_id);
+            Assert.Equal(new EntityID(5, 1, Guid.Empty), link.contact_id);
+
+            var transfer = RoundTrip(new TemporaryFileTransferData { path_to_file = "uploads/a.dwg" }, typeof(TemporaryFileTransferData));
+            Assert.Equal("uploads/a.dwg", transfer.path_to_file);
+
+            Assert.Equal(CADLayoutTrackingMode.AutoAddAndRemove, RoundTrip(CADLayoutTrackingMode.AutoAddAndRemove, typeof(CADLayoutTrackingMode)));
+
+            var table_types = new HashSet<AttributeTableType> { AttributeTableType.Contact };
+            Assert.Contains(RoundTrip(AttributeTableType.Contact, typeof(AttributeTableType)), table_types);
         }
 
         /// <summary>A known-type resolver that knows no type, so that the project's resolver names every type itself.</summary>

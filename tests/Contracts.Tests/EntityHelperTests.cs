@@ -37,12 +37,14 @@ namespace Contracts.Tests
         [Fact]
         public void ModelProjectsCleanAndClone()
         {
-            var project = new TDProjectInfo { name = "My Model", id = new EntityID(3, 1, Guid.Empty), check_out_info = new CheckOutInfo { checkout_user_name = "ann", machine_id = "pc" } };
+            var project = new TDProjectInfo { name = "My Model", location = "/models/m", created_on = new DateTime(2024, 5, 6), id = new EntityID(3, 1, Guid.Empty), check_out_info = new CheckOutInfo { checkout_user_name = "ann", machine_id = "pc" } };
             Assert.Equal("My_Model", project.CleanName);
             var clone = (TDProjectInfo)project.Clone();
             Assert.Equal("My Model", clone.name);
             Assert.NotSame(project.check_out_info, clone.check_out_info);
             Assert.Equal("pc", clone.check_out_info.machine_id);
+            Assert.Equal("/models/m", clone.location);
+            Assert.Equal(new DateTime(2024, 5, 6), clone.created_on);
         }
 
         [Fact]
@@ -87,6 +89,9 @@ namespace Contracts.Tests
 
             var lock_info = new LockInfo { locked_for_id = new EntityID(1, 1, Guid.Empty), cosmetic_lock_name = "ann" };
             Assert.Equal("ann", ((LockInfo)lock_info.Clone()).cosmetic_lock_name);
+
+            var folder = new ProjectFolder { folder_name = "Plans", updated_date = new DateTime(2024, 7, 8) };
+            Assert.Equal(new DateTime(2024, 7, 8), ((ProjectFolder)folder.Clone()).updated_date);
         }
 
         [Fact]

@@ -52,6 +52,19 @@ namespace Contracts.Tests
         }
 
         [Fact]
+        public void IfBlocksHoldCommandsAndEnd()
+        {
+            var map = new Dictionary<string, object> { { "x", 1 }, { "y", 2 } };
+            Assert.Equal("BA", Print("{if $x = 1}{if $y = 2}B{endif}A{endif}", map));
+
+            var simple = new ParserParameters { simple_parser = (name, tokens, parameters) => new LiteralClause("<" + name + ">", parameters) };
+            Assert.Equal("<name>!", Parser.Parse(Tokenizer.Tokenize("{if $x = 1}{name}{endif}!", "{", "}"), simple).Print(map));
+            Assert.Equal("<name>!", Parser.Parse(Tokenizer.Tokenize("{if $x = 2}A{else}{name}{endif}!", "{", "}"), simple).Print(map));
+
+            Assert.Equal(new[] { "A", "x", "B", "y", "C" }, Tokenizer.Tokenize("A<%x>B<%y>C", "<%", ">").Select(t => t.token));
+        }
+
+        [Fact]
         public void ConditionsCombineComparisons()
         {
             Assert.True(IsTrue("$Status = \"Open\" AND $Priority != 1", new Dictionary<string, object> { { "Status", "open" }, { "Priority", 2 } }));
@@ -118,6 +131,12 @@ namespace Contracts.Tests
             Assert.Equal("Dear Ann", Print("Dear {contact.FirstName}", new Dictionary<string, object> { { "Contact", contact } }, engine));
             Assert.Equal("Lee", Print("{Folder.CreatedBy.LastName}", new Dictionary<string, object> { { "Folder", folder } }, engine));
             Assert.Equal("Yes", Print("{Contact.Active}", new Dictionary<string, object> { { "Contact", contact } }, engine));
+
+            var guid = Guid.NewGuid();
+            Assert.Equal(guid.ToString(), Print("{Key}", new Dictionary<string, object> { { "Key", guid } }, engine));
+            var blank = new ParserParameters { engine = engine, return_blank_after_failed_prop_match = true };
+            var stamps = new Dictionary<string, object> { { "Job", contact }, { "JobStamp", "J-1" } };
+            Assert.Equal("J-1", Parser.Parse(Tokenizer.Tokenize("{JobStamp}", "{", "}"), blank).Print(stamps));
         }
 
         [Fact]

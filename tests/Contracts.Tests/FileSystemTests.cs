@@ -46,6 +46,9 @@ namespace Contracts.Tests
                 stream.WriteByte((byte)'z');
             Assert.Equal(new[] { "x", "", "y", "z" }, File.ReadAllLines(text));
             Assert.Equal(6, new FileInfo(text).Length);
+
+            File.WriteAllText(text, "x\r\ny\n");
+            Assert.Equal(new[] { "x", "y" }, File.ReadAllLines(text));
         }
 
         [Fact]

@@ -25,6 +25,9 @@ namespace Contracts.Tests
             Assert.Contains("Identity is required", Assert.Throws<InvalidOperationException>(() => named.Validate(ImportAction.Update)).Message);
             named.IdentifyByPath("/Jobs/Job");
             named.Validate(ImportAction.Update);
+
+            Assert.Contains("Contact.Email", Assert.Throws<InvalidOperationException>(() => new Contact { FirstName = "John", LastName = "Smith" }.Validate(ImportAction.Create)).Message);
+            new Contact { FirstName = "John", LastName = "Smith", Email = "john@smith.com" }.Validate(ImportAction.Create);
         }
 
         [Fact]

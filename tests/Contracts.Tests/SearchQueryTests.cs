@@ -53,6 +53,8 @@ namespace Contracts.Tests
         {
             var query = new SearchQuery();
             query.AddDomainValue(AttributeSearchContext.FileAttribute, "Name", new QueryValueOperation(QueryValue.Create("ab*c"), AttributeMatchOperation.EqualTo));
+            query.AddDomainValue(AttributeSearchContext.FileAttribute, "Owner", new QueryValueOperation(QueryValue.Create(null), AttributeMatchOperation.EqualTo));
+            Assert.Equal("", QueryValue.Create(null).ToString());
             var path = System.IO.Path.GetTempFileName();
             try
             {
@@ -62,6 +64,7 @@ namespace Contracts.Tests
                 var operation = (XmlElement)doc.SelectSingleNode("/Contexts/Context[@Type='FileAttribute']/Values/Value[@Name='Name']/Operation");
                 Assert.Equal("EqualTo", operation.GetAttribute("Operation"));
                 Assert.Equal("ab*c", operation.GetAttribute("Value"));
+                Assert.Equal("", ((XmlElement)doc.SelectSingleNode("/Contexts/Context[@Type='FileAttribute']/Values/Value[@Name='Owner']/Operation")).GetAttribute("Value"));
             }
             finally
             {

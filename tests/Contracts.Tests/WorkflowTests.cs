@@ -14,7 +14,7 @@ namespace Contracts.Tests
         public void PropertiesRoundTrip()
         {
             var when = new DateTime(2024, 2, 3, 4, 5, 6, DateTimeKind.Utc);
-            var properties = new Dictionary<string, object> { { "a", 5 }, { "b", "str" }, { "c", null }, { "d", new EntityID(7, 1, Guid.Empty) }, { "e", when } };
+            var properties = new Dictionary<string, object> { { "a", 5 }, { "b", "str" }, { "c", null }, { "d", new EntityID(7, 1, Guid.Empty) }, { "e", when }, { "f", new Uri("https://server/files/7") } };
             var back = WorkflowPropertySerialization.DeserializeWorkflowProperties(WorkflowPropertySerialization.SerializeWorkflowProperties(properties));
             Assert.Equal(5, back["a"]);
             Assert.Equal("str", back["b"]);
@@ -22,6 +22,7 @@ namespace Contracts.Tests
             Assert.Equal(new EntityID(7, 1, Guid.Empty), back["d"]);
             Assert.Equal(when, back["e"]);
             Assert.Equal(DateTimeKind.Utc, ((DateTime)back["e"]).Kind);
+            Assert.Equal(new Uri("https://server/files/7"), back["f"]);
 
             Assert.Null(WorkflowPropertySerialization.SerializeWorkflowProperties(null));
             Assert.Empty(WorkflowPropertySerialization.DeserializeWorkflowProperties(null));

@@ -11,6 +11,7 @@ namespace Contracts.Data
     [KnownType(typeof(AssociatedProjectEntity))]
     [KnownType(typeof(AssociatedTDProjectEntity))]
     [KnownType(typeof(AssociatedContactEntity))]
+    [KnownType(typeof(AssociatedCompanyEntity))]
     public abstract class AssociatedEntity
     {
         [DataMember]

@@ -170,7 +170,7 @@ namespace Contracts.Data
             var attrib = Copy();
 
             if (attrib.value != null)
-                attrib.value.value_id = null;
+                attrib.value = (AttributeValue)Activator.CreateInstance(attrib.value.GetType());
 
             return attrib;
         }
@@ -197,6 +197,7 @@ namespace Contracts.Data
             n.workflow_id = workflow_id;
             n.order = order;
             n.read_only = read_only;
+            n.is_visible = is_visible;
 
             if (value != null)
             {

@@ -107,7 +107,7 @@ namespace Contracts.Data
 		{
 			get
 			{
-				return first_name.Substring(0, 1) + last_name.Substring(0, 1);
+				return (string.IsNullOrEmpty(first_name) ? "" : first_name.Substring(0, 1)) + (string.IsNullOrEmpty(last_name) ? "" : last_name.Substring(0, 1));
 			}
 		}
 

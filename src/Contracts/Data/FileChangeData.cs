@@ -26,7 +26,9 @@ namespace Contracts.Data
 			{
 				description = this.description,
 				file_change_attribs = new AttributeValueCollection(this.file_change_attribs),
-				file_attribs = new AttributeValueCollection(this.file_attribs)
+				file_attribs = new AttributeValueCollection(this.file_attribs),
+				file_attribs_to_remove = this.file_attribs_to_remove != null ? new HashSet<EntityID>(this.file_attribs_to_remove) : null,
+				workflow_capture_data = this.workflow_capture_data
 			};
 		}
 	}

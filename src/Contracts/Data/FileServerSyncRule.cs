@@ -23,6 +23,7 @@ namespace Contracts.Data
         public SearchQuery search_query;
     }
 
+    [DataContract]
     public class FileServerTimeSyncRule : FileServerSyncRule
     {
         [DataMember]
@@ -32,6 +33,7 @@ namespace Contracts.Data
         public int minute_utc;
     }
 
+    [DataContract]
     public class FileServerIntervalSyncRule : FileServerSyncRule
     {
         [DataMember]

@@ -122,6 +122,7 @@ namespace Contracts.Data
 			ret_val.inherits_file_naming_rules = inherits_file_naming_rules;
 			ret_val.inherits_permissions = inherits_permissions;
 			ret_val.created_date = created_date;
+			ret_val.updated_date = updated_date;
 			ret_val.lock_info = lock_info?.Clone() as LockInfo;
 			if (attributes != null) ret_val.attributes = new List<AttributeInfo>(attributes.Select(x => x.Copy()));
 			return ret_val;

@@ -23,7 +23,7 @@ namespace Contracts.Data
 
 		public QueryValue() {}
 
-		public override string ToString() { return Value.ToString(); }
+		public override string ToString() { return Convert.ToString(Value); }
 
 		public static QueryValue Create(object obj) {
 			if (obj == null) return new PrimitiveQueryValue(obj);
@@ -250,7 +250,7 @@ namespace Contracts.Data
 				current.AppendChild(v_elem);
 				QueryValueOperation val = this[key];
 				v_elem.SetAttribute("Operation", val.operation.ToString());
-				v_elem.SetAttribute("Value", val.query_value.Value.ToString());
+				v_elem.SetAttribute("Value", Convert.ToString(val.query_value.Value));
 			}
 		}
 	}

@@ -222,7 +222,8 @@ namespace Contracts.Data
         public override ScriptInput Clone ()
         {
             return new CompanyScriptInput(name, description, is_optional) {
-                company_id = this.company_id
+                company_id = this.company_id,
+                company_name = this.company_name
             };
         }
     }
@@ -246,7 +247,8 @@ namespace Contracts.Data
         public override ScriptInput Clone ()
         {
             return new JobScriptInput(name, description, is_optional) {
-                job_id = this.job_id
+                job_id = this.job_id,
+                job_name = this.job_name
             };
         }
     }
@@ -518,7 +520,8 @@ namespace Contracts.Data
 
 		public override ScriptInput Clone() {
 			return new FileConverterScriptInput(name, description, is_optional) {
-				ConverterID = ConverterID
+				ConverterID = ConverterID,
+				ConverterName = ConverterName
 			};
 		}
 	}

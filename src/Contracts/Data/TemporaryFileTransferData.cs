@@ -13,6 +13,7 @@ namespace Contracts.Data
 		/// A temporary path to the folder on disk that requires special action by the client. This can also be used to generically transfer
 		/// a folder path to the client.
 		/// </summary>
+		[DataMember]
 		public string path_to_file;
 
 		/// <summary>

@@ -893,7 +893,7 @@ namespace Contracts.Data
                 serializer.WriteObject(ms, obj);
                 var bytes = ms.ToArray();
                 writer.Write(bytes.Length);
-                writer.Write(obj.GetType().FullName);
+                writer.Write(obj.GetType().AssemblyQualifiedName);
                 writer.Write(bytes);
             }
         }

@@ -32,7 +32,7 @@ public static class Parser
                     return parameters.parsers[key](command_name, tokens, parameters);
                 }
 
-        if (parameters.simple_parser != null)
+        if (parameters.simple_parser != null && command_name != "endif" && !command_name.StartsWith("else"))
         {
             //Automatically dequeue the token for the caller
             tokens.Dequeue();
@@ -135,6 +135,9 @@ public static class Parser
             }
             throw new ParserException("Invalid unary clause definition! Expected closing bracket!", error_pos);
         }
+
+        if (tokens.Count == 0)
+            throw new ParserException("Expected a literal token!", operator_token.Position + operator_token.token.Length + 1);
 
         var operand2 = tokens.Dequeue();
         if (!(operand2 is LiteralToken))
@@ -282,7 +285,7 @@ public static class Parser
         var comparison = TokenizeAndParseComparison(comparison_text, full_if_command, parameters);
 
         var if_clause = new IfClause(parameters);
-        var first_command_clause_set = new Clauses.Clauses(parameters);
+        var first_command_clause_set = Parse(tokens, parameters); // all tokens up until the first endif, else, or else if
 
         //Assign our true clause
         if_clause.if_clause = Tuple.Create(comparison, (Clause)first_command_clause_set);

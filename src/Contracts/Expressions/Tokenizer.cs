@@ -59,7 +59,7 @@ public static class Tokenizer
                         throw new Exception("Invalid string literal found!");
 
                     state = TokenState.InString;
-                    GobbleLiteralToken(literal, tokens, i);
+                    GobbleLiteralToken(literal, tokens, i - literal.Length);
                 }
                 continue;
             }
@@ -267,7 +267,7 @@ public static class Tokenizer
         if (start_index > 0)
         {
             //We found our first command, but we missed some text. Add that text as a literal token
-            var literal = new LiteralToken(data.Substring(0, start_index), start_index);
+            var literal = new LiteralToken(data.Substring(0, start_index), 0);
             tokens.Enqueue(literal);
         }
 
@@ -288,7 +288,7 @@ public static class Tokenizer
                 //Parse our command options and add them to our command queue
                 var full_command = data.Substring(
                     start_index + command_start.Length,
-                    end_index - start_index - command_end.Length
+                    end_index - start_index - command_start.Length
                 );
 
                 //Add command token
@@ -304,15 +304,15 @@ public static class Tokenizer
                     break;
 
                 var text = data.Substring(end_index + command_end.Length);
-                tokens.Enqueue(new LiteralToken(text, end_index + command_start.Length));
+                tokens.Enqueue(new LiteralToken(text, end_index + command_end.Length));
                 break;
             }
 
-            if (start_index != end_index + 1)
+            if (start_index != end_index + command_end.Length)
             {
                 //Grab all text between previous end command and next command start
-                var text = data.Substring(end_index + command_start.Length, start_index - end_index - command_end.Length);
-                tokens.Enqueue(new LiteralToken(text, end_index + command_start.Length));
+                var text = data.Substring(end_index + command_end.Length, start_index - end_index - command_end.Length);
+                tokens.Enqueue(new LiteralToken(text, end_index + command_end.Length));
             }
         }
 

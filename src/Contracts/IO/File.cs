@@ -129,7 +129,7 @@ namespace Contracts.IO
             {
                 if(string.IsNullOrWhiteSpace(path)) throw new ArgumentException("Path cannot be null", "path");
                 var dir = Path.GetDirectoryName(path);
-                if(Directory.Exists(dir) == false) Directory.CreateDirectory(dir);
+                if(!string.IsNullOrEmpty(dir) && Directory.Exists(dir) == false) Directory.CreateDirectory(dir);
 
                 var h = ZlpIOHelper.CreateFileHandle(path, CreationDisposition.CREATE_ALWAYS,
                                                      ZetaLongPaths.Native.FileAccess.GENERIC_ALL, ZetaLongPaths.Native.FileShare.SHARE_WRITE, false);
@@ -289,7 +289,7 @@ namespace Contracts.IO
             try
             {
                 if(string.IsNullOrWhiteSpace(path)) throw new ArgumentException("Path cannot be null", "path");
-                var lines = ZlpIOHelper.ReadAllText(path).Split(new string[]{Environment.NewLine}, StringSplitOptions.None);
+                var lines = ZlpIOHelper.ReadAllText(path).Split(new string[]{"\r\n", "\n"}, StringSplitOptions.None);
                 return lines.Last() == "" ? lines.Take(lines.Length - 1).ToArray() : lines;
             }
 
@@ -531,7 +531,7 @@ namespace Contracts.IO
                 var dir = Path.GetDirectoryName(target);
                 lock (_lock_obj)
                 {
-                    if (Directory.Exists(dir) == false)
+                    if (!string.IsNullOrEmpty(dir) && Directory.Exists(dir) == false)
                         Directory.CreateDirectory(dir);
                 }
 

@@ -84,7 +84,7 @@ namespace Contracts.Data.Geocoding
                 }
                 street_bits.Add(StreetName);
                 street_bits.Add(StreetType);
-                street = string.Join(" ", street_bits);
+                street = string.Join(" ", street_bits.Where(s => !string.IsNullOrEmpty(s)));
 
                 List<string> locale_bits = new List<string>();
                 locale_bits.Add(Suburb);

@@ -82,7 +82,8 @@ namespace Contracts.Data.ImportModel
         protected void IsRequired<T>(T instance, Expression<Func<T, object>> expression)
             where T : ImportEntity
         {
-            if (expression.Compile()(instance) == null)
+            var value = expression.Compile()(instance);
+            if (value == null || value as string == "")
                 throw new InvalidOperationException(string.Format("Entity is invalid because the {0} field is required",
                     GetExpressionString(expression)));
    

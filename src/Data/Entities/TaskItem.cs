@@ -180,8 +180,7 @@ namespace Contracts.Data
             this.task_state = other.task_state;
             this.task_state_name = other.task_state_name;
             this.is_closed = other.is_closed;
-            if (other.assigned_entity != null)
-                this.assigned_entity = other.assigned_entity.Copy();
+            this.assigned_entity = other.assigned_entity?.Copy();
             this.item_owner = other.item_owner;
             this.due_date_utc = other.due_date_utc;
             this.start_date_utc = other.start_date_utc;
@@ -196,7 +195,6 @@ namespace Contracts.Data
             this.task_type_name = other.task_type_name;
             this.dependent_task_action = other.dependent_task_action;
             this.start_task_action = other.start_task_action;
-            this.assigned_entity = other.assigned_entity;
             this.order = other.order;
             this.colour = other.colour;
             this.task_path = other.task_path;

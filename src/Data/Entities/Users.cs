@@ -71,7 +71,7 @@ namespace Contracts.Data
 
         public override string ToString()
         {
-            return contact_info.ToString();
+            return contact_info != null ? contact_info.ToString() : "";
         }
 
         public override bool Equals(object obj)
@@ -83,12 +83,12 @@ namespace Contracts.Data
             if (item == null)
                 return false;
 
-            return this.ID == item.ID;
+            return this.id == item.id;
         }
 
         public override int GetHashCode()
         {
-            return this.ID.GetHashCode();
+            return this.id != null ? this.id.GetHashCode() : 0;
         }
 	}
 

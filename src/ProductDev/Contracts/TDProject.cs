@@ -159,6 +159,8 @@ namespace Contracts.Data
 				id = id,
 				inherits_file_attributes = inherits_file_attributes,
 				is_locked = is_locked,
+				location = location,
+				created_on = created_on,
 				lock_info = lock_info != null ? lock_info.Clone() as LockInfo : null,
 				map_file_id = map_file_id,
 				map_file_mode = map_file_mode,

@@ -104,7 +104,7 @@ namespace Contracts.Data
 			if ( this.id != null && this.id.ID != 0 )
 				return this.id.GetHashCode();
 
-			return base.GetHashCode();
+			return 0;
 		}
 
 		public EntityType Type { get { return EntityType.TaskState; } }

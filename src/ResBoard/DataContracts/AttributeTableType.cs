@@ -66,6 +66,15 @@ namespace Contracts
 			return Value.Equals(type.Value);
 		}
 
+		/// <summary>
+		/// Hash code of the table type value, so that equal instances hash alike.
+		/// </summary>
+		/// <returns>Hash code of the table type value.</returns>
+		public override int GetHashCode()
+		{
+			return Value.GetHashCode();
+		}
+
 		#region Operators
 
 		/// <summary>

@@ -73,8 +73,8 @@ namespace Contracts
 
                 if (char.IsDigit(space1[0]) && char.IsDigit(space2[0]))
                 {
-                    long thisNumericChunk = long.Parse(str1);
-                    long thatNumericChunk = long.Parse(str2);
+                    var thisNumericChunk = System.Numerics.BigInteger.Parse(str1);
+                    var thatNumericChunk = System.Numerics.BigInteger.Parse(str2);
                     result = thisNumericChunk.CompareTo(thatNumericChunk);
                 }
                 else

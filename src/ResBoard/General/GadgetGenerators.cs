@@ -459,7 +459,7 @@ namespace Contracts
             List<Column> filtered_cols = new List<Column>();
             foreach (Column c in _columns)
             {
-                if (c.visible)
+                if (c.visible && (!ExcludeColumnsWithoutValues || _rows.Any(r => !string.IsNullOrEmpty(r[_vars_to_cols[c.variable]]))))
                 {
                     filtered_cols.Add(c);
                 }
@@ -527,7 +527,7 @@ namespace Contracts
         {
             StringBuilder sb = new StringBuilder();
 
-            var cols = _columns.Where(c => c.visible).ToList();
+            var cols = _columns.Where(c => c.visible && (!ExcludeColumnsWithoutValues || _rows.Any(r => !string.IsNullOrEmpty(r[_vars_to_cols[c.variable]])))).ToList();
 
             cols.Sort((c1, c2) => c1.display_index.CompareTo(c2.display_index));
 

@@ -96,10 +96,12 @@ namespace Contracts
 			{
 				cur_val = new Contracts.Data.AttributeValue();
 				cur_val.enum_id = attrib.enum_items.First().id;
+				cur_val.Value = attrib.enum_items.First().value;
 			}
 			else if (cur_val.enum_id == null)
 			{
 				cur_val.enum_id = attrib.enum_items.First().id;
+				cur_val.Value = attrib.enum_items.First().value;
 			}
 			else
 			{

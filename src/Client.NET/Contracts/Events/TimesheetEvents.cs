@@ -16,6 +16,7 @@ namespace Contracts.Events.Timesheets
         [DataMember] public AttributeValueCollection attribs;
     }
 
+    [DataContract]
     public class DeleteTimesheetEntryEventData : EventData
     {
         [DataMember] public EntityID entry_id;

@@ -47,7 +47,7 @@ namespace Contracts.Databases
             : base(name, data)
         {
             if ( data != null )
-                length = data.Length;
+                length = len;
         }
     }
 }

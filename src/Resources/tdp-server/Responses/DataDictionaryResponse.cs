@@ -24,10 +24,12 @@ namespace Contracts.Responses
 		public DataDictionaryResponse( String err )
 			: base( OperationResponseLevel.Error, err )
 		{
+			_values = new Dictionary<string, string>();
 		}
 		public DataDictionaryResponse( OperationResponseLevel level, String err )
 			: base( level, err )
 		{
+			_values = new Dictionary<string, string>();
 		}
 
 		public void SetValue( String name, String value )

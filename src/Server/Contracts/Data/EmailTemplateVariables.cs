@@ -254,7 +254,7 @@ namespace Contracts.Data
             RegisterVariable("TDModelChangeUserNotification", "{Link}", "The link to the oblazo Model Project", typeof(string), true);
 
             RegisterVariable("FileChangeUserNotification", "{ChangeMessage}", "The change message that was used", typeof(string), true);
-            RegisterVariable("FileChangeUserNotification", "{Contact}", "The details of the contact");
+            RegisterVariable("FileChangeUserNotification", "{Contact}", "The details of the contact", typeof(ContactInfo), false);
             RegisterVariable("FileChangeUserNotification", "{FilesList}", "The list of files that were changed", typeof(FileTable), true);
 
             RegisterVariable("IssuedFiles", "{Subject}", "The subject", typeof(string), true);
@@ -269,7 +269,7 @@ namespace Contracts.Data
                 RegisterIssueVariables(name);
 
             RegisterVariable("IssueFileSetNotification", "{IssuedFileSet}", "The issued file set object", typeof(IssuedFileSet), false);
-            RegisterVariable("IssueFileSetNotification", "{Job}", "The job the issued file set belongs to", typeof(IssuedFileSet), false);
+            RegisterVariable("IssueFileSetNotification", "{Job}", "The job the issued file set belongs to", typeof(ProjectInfo), false);
             RegisterVariable("IssueFileSetNotification", "{Contact}", "The contact that is notifying someone else", typeof(ContactInfo), false);
             RegisterVariable("IssueFileSetNotification", "{AdditionalNote}", "Any additional info about the issued file set", typeof(string), true);
             RegisterVariable("IssueFileSetNotification", "{Link}", "The link to the issues file set", typeof(string), true);
@@ -294,7 +294,6 @@ namespace Contracts.Data
             RegisterVariable("PublishedFileWithPassword", "{ExpiryDate}", "The date, time and GMT that the published link will expire, date and time is the Local SERVER time", typeof(string), true);
             RegisterVariable("PublishedFileWithPassword", "{Job}", "The details of the job.", typeof(ProjectInfo), false);
             RegisterVariable("PublishedFileWithPassword", "{PublishedBy}", "The details of the person publishing the files.", typeof(ContactInfo), false);
-            RegisterVariable("PublishedFileWithPassword", "{JobStamp}", "The default job stamp", typeof(string), true);
 
             RegisterVariable("WebFileDropInvitation", "{Description}", "The description of this web file drop.", typeof(string), true);
             RegisterVariable("WebFileDropInvitation", "{Link}", "The link to the web page of the web file drop.", typeof(string), true);
@@ -359,7 +358,7 @@ namespace Contracts.Data
             vars.Add(new TemplateVariable() { name = "{Date}", description = "The current date stamp", legacy = false, type = typeof(String), is_primitive = true });
             vars.Add(new TemplateVariable() { name = "{StartOfEmail}", description = "The start of the email style wrapper", legacy = false, type = typeof(String), is_primitive = true });
             vars.Add(new TemplateVariable() { name = "{EndOfEmail}", description = "The end of the email style wrapper", legacy = false, type = typeof(String), is_primitive = true });
-            vars.Add(new TemplateVariable() { name = "{LinkStyle}", description = "The css style for links", type = typeof(String), legacy = false });
+            vars.Add(new TemplateVariable() { name = "{LinkStyle}", description = "The css style for links", type = typeof(String), legacy = false, is_primitive = true });
             vars.Add(new TemplateVariable() { name = "{AdminContact}", description = "The administrative contact for your oblazo synergy Server", type = typeof(ContactInfo), legacy = false, is_primitive = false });
             vars.Add(new TemplateVariable() { name = "{ServerAddress}", description = "The host name and optionally port number for your oblazo Synergy server", type = typeof(string), legacy = false, is_primitive = true });
 
@@ -369,7 +368,7 @@ namespace Contracts.Data
         private static void RegisterTaskVariables(String template_name, bool days_required, bool edited_by_required)
         {
             RegisterVariable(template_name, "{Task}", "Details about the task", typeof(TaskItem), false);
-            RegisterVariable(template_name, "{Link}", "The link to the task", typeof(String), false);
+            RegisterVariable(template_name, "{Link}", "The link to the task", typeof(String), true);
             if(days_required)
                 RegisterVariable(template_name, "{Days}", "The number of days when the task is due to start", typeof(int), true);
             RegisterVariable(template_name, "{AssignedTo}", "The names of the people/roles this was assigned to", typeof(string), true);

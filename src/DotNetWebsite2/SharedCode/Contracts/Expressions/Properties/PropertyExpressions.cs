@@ -409,7 +409,7 @@ public class EntityPropertyExpressionInfo<T> : ObjectPropertyExpressionInfo<T> w
 
 			foreach (string key in inputs.Keys) 
 			{
-                if (pstring.StartsWith(key, StringComparison.CurrentCultureIgnoreCase))
+                if (pstring.StartsWith(key, StringComparison.CurrentCultureIgnoreCase) && (pstring.Length == key.Length || pstring[key.Length] == '.'))
 				{
 					PropertyExpressionInfo input = CreateFromObject(inputs[key]);
                     if (String.Compare(pstring, key, true) == 0)
@@ -441,6 +441,8 @@ public class EntityPropertyExpressionInfo<T> : ObjectPropertyExpressionInfo<T> w
 			else if (t == typeof(EntityID))
 				simple = true;
 			else if (t == typeof(DateTime))
+				simple = true;
+			else if (t.IsValueType)
 				simple = true;
 
 			if (simple)
@@ -491,7 +493,7 @@ public class EntityPropertyExpressionInfo<T> : ObjectPropertyExpressionInfo<T> w
 			Type t = o.GetType();
 
 			Type g = null;
-			if (t.IsPrimitive || t.IsEnum || o is string || o is EntityID || o is DateTime)
+			if (t.IsPrimitive || t.IsEnum || o is string || o is EntityID || o is DateTime || t.IsValueType)
 				g = typeof(SimplePropertyExpressionInfo<>);
             else if (o is ISynergyEntity)
                 g = typeof(EntityPropertyExpressionInfo<>);

@@ -41,7 +41,7 @@ namespace Contracts.Data
             Version me = this.ToVersion();
             Version them = other.ToVersion();
 
-            return me.CompareTo(them) > 0;
+            return me != null && me.CompareTo(them) > 0;
         }
     }
 }
