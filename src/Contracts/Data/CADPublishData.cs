@@ -82,9 +82,9 @@ namespace Contracts.Data
             ImagesDPI = DEF_IMAGE_DPI;
             GeometryDPI = DEF_GEOM_DPI;
             UseDCTCompression = DEF_USE_DCT_COMPRESSION;
-            SolidHatchesType = TeighaExportHatchesType.kPdfPaths;
-            GradientHatchesType = TeighaExportHatchesType.kBitmap;
-            OtherHatchesType = TeighaExportHatchesType.kDrawing;
+            SolidHatchesType = DEF_SOLID_HATCH_TYPE;
+            GradientHatchesType = DEF_GRADIENT_HATCH_TYPE;
+            OtherHatchesType = DEF_OTHER_HATCH_TYPE;
             HatchDPI = DEF_HATCH_DPI;
         }
 

@@ -31,14 +31,14 @@ namespace Contracts.Data
         {
             var serializer = new DataContractSerializer(typeof(DataCleanerSettings));
 
-            using (Stream stream1 = new MemoryStream())
+            using (Stream stream = new MemoryStream())
             {
                 byte[] byteArray = System.Text.Encoding.UTF8.GetBytes(data);
 
-                stream1.Write(byteArray, 0, byteArray.Length);
-                stream1.Position = 0;
+                stream.Write(byteArray, 0, byteArray.Length);
+                stream.Position = 0;
 
-                return serializer.ReadObject(stream1) as DataCleanerSettings;
+                return serializer.ReadObject(stream) as DataCleanerSettings;
             }
         }
 
