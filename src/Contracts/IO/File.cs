@@ -205,9 +205,7 @@ namespace Contracts.IO
             try
             {
                 if(string.IsNullOrWhiteSpace(path)) throw new ArgumentException("Path cannot be null", "path");
-                var last_write = ZlpIOHelper.GetFileLastWriteTime(path);
-                last_write = last_write.ToUniversalTime();
-                return last_write;
+                return ZlpIOHelper.GetFileLastWriteTime(path).ToUniversalTime();
             }
 
             catch (Exception E)
@@ -221,9 +219,7 @@ namespace Contracts.IO
             try
             {
                 if(string.IsNullOrWhiteSpace(path)) throw new ArgumentException("Path cannot be null", "path");
-                var creation_time = ZlpIOHelper.GetFileCreationTime(path);
-                creation_time = creation_time.ToUniversalTime();
-                return creation_time;
+                return ZlpIOHelper.GetFileCreationTime(path).ToUniversalTime();
             }
 
             catch (Exception E)
@@ -304,9 +300,7 @@ namespace Contracts.IO
             try
             {
                 if(string.IsNullOrWhiteSpace(path)) throw new ArgumentException("Path cannot be null", "path");
-                var last_acces = ZlpIOHelper.GetFileLastAccessTime(path);
-                last_acces = last_acces.ToUniversalTime();
-                return last_acces;
+                return ZlpIOHelper.GetFileLastAccessTime(path).ToUniversalTime();
             }
 
             catch (Exception E)

@@ -15,13 +15,13 @@ namespace Contracts.Responses
         private Int32 _version = -1;
 
 
-        public ManagedProjectFolderResponse(Contracts.Data.ProjectFolder folder, Int32 version) : base ((long)0)
+        public ManagedProjectFolderResponse(Contracts.Data.ProjectFolder folder, Int32 version) : base (0)
         {
             _folder = folder;
             _version = version;
         }
 
-        public ManagedProjectFolderResponse(Contracts.Responses.OperationResponseLevel level, String message) : base ((long)0,level,message){}
+        public ManagedProjectFolderResponse(Contracts.Responses.OperationResponseLevel level, String message) : base (0,level,message){}
 
 
         public ManagedProjectFolderResponse(Int64 event_id, Contracts.Data.ProjectFolder folder, Int32 version) : base(event_id)

@@ -448,9 +448,9 @@ namespace Contracts.Serialization
             if (!ReadBoolean())
                 return null;
             var row_id = ReadInt64();
-            var ent_type_id = ReadInt32();
+            var server_id = ReadInt32();
             var guid = Guid.Parse(ReadString());
-            return new EntityID(row_id, ent_type_id, guid);
+            return new EntityID(row_id, server_id, guid);
         }
 
         public OperationResponse ReadOperationResponse() {
@@ -598,14 +598,14 @@ namespace Contracts.Serialization
         public CADPublishPageParams ReadCADPublishPageParams() {
             if (!ReadBoolean())
                 return null;
-            double _l, _t, _r, _b, _w, _h;
-            _l = ReadDouble();
-            _t = ReadDouble();
-            _r = ReadDouble();
-            _b = ReadDouble();
-            _w = ReadDouble();
-            _h = ReadDouble();
-            return new CADPublishPageParams(_l, _t, _r, _b, _w, _h);
+            double width, height, left_margin, right_margin, top_margin, bottom_margin;
+            width = ReadDouble();
+            height = ReadDouble();
+            left_margin = ReadDouble();
+            right_margin = ReadDouble();
+            top_margin = ReadDouble();
+            bottom_margin = ReadDouble();
+            return new CADPublishPageParams(width, height, left_margin, right_margin, top_margin, bottom_margin);
         }
         #endregion
 
@@ -614,11 +614,11 @@ namespace Contracts.Serialization
         public DocLayoutReference ReadDocLayoutReference() {
             if (!ReadBoolean())
                 return null;
-            var dt = ReadString();
-            var l = ReadString();
-            var file_type = ReadString();
+            var source_drawing_path = ReadString();
+            var layout_name = ReadString();
+            var sheet_number = ReadString();
 
-            return new DocLayoutReference(dt, l, file_type);
+            return new DocLayoutReference(source_drawing_path, layout_name, sheet_number);
         }
 
         public DocReference ReadDocReference() {
@@ -632,10 +632,10 @@ namespace Contracts.Serialization
         public DocType ReadDocType() {
             if (!ReadBoolean())
                 return null;
-            var p = ReadString();
-            var sp = ReadString();
+            var extension = ReadString();
+            var cosmetic_name = ReadString();
 
-            return new DocType(p, sp);
+            return new DocType(extension, cosmetic_name);
         }
 
         #endregion

@@ -269,7 +269,7 @@ Please do not reply to this email.
                                                 <br>You can access this file directly via the following link: <a href=""{Link}"">{Path}</a>. 
                                         {EndOfEmail}</BODY>
                                     </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "FileCheckoutCancelled", "Checkout on File {Path} Cancelled", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "FileCheckoutCancelled", "Checkout on File {Path} Cancelled", str);
                 }
             }
 
@@ -284,7 +284,7 @@ Please do not reply to this email.
                                                 <br>You can access this folder directly via the following link: <a href=""{Link}"">{Folder.Name}</a>. 
                                         {EndOfEmail}</BODY>
                                     </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderCheckoutCancelled", "Checkout on Folder {Path} Cancelled", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderCheckoutCancelled", "Checkout on Folder {Path} Cancelled", str);
                 }
             }
 
@@ -299,7 +299,7 @@ Please do not reply to this email.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "DependentTaskItemClosed", "Task Dependency Closed", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "DependentTaskItemClosed", "Task Dependency Closed", str);
                 }
             }
             public static EmailTemplate TaskChangeUserNotification
@@ -311,7 +311,7 @@ You are receiving this email because {Contact.Name} mentioned you in a change me
 The change message was: {ChangeMessage}.<BR/>
 Click here to visit the task: <A href=""{Link}"">{Link}</a><BR/>
 {EndOfEmail}</BODY></HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskChangeUserNotification", "You were mentioned in a task change!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskChangeUserNotification", "You were mentioned in a task change!", str);
                 }
             }
 
@@ -326,7 +326,7 @@ Click here to visit the task: <A href=""{Link}"">{Link}</a><BR/>
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskDueToStart", "Task {Task.Name} due to start in {Task.AbsoluteStartDays}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskDueToStart", "Task {Task.Name} due to start in {Task.AbsoluteStartDays}", str);
                 }
             }
 
@@ -342,7 +342,7 @@ Click here to visit the task: <A href=""{Link}"">{Link}</a><BR/>
                     <a href=""{Link}"">{Link}</a><BR/>
                     This is an automated message, please do not reply.<BR/>
                     {EndOfEmail}</BODY></HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Note, "NewNote", "New note added : {NoteSubject}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Note, "NewNote", "New note added : {NoteSubject}", str);
                 }
             }
 
@@ -357,7 +357,7 @@ Click here to visit the task: <A href=""{Link}"">{Link}</a><BR/>
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderDueDateFuture", "Reminder: Task {Task.Name} due in {Task.AbsoluteDueDays} days", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderDueDateFuture", "Reminder: Task {Task.Name} due in {Task.AbsoluteDueDays} days", str);
                 }
             }
             public static EmailTemplate AssignedWorkflow
@@ -378,7 +378,7 @@ You are receiving this email because a workflow has been assigned to you.
 {EndOfEmail}
 </BODY>
 </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Workflow, "AssignedWorkflow", "{WorkflowName} has been assigned to you", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Workflow, "AssignedWorkflow", "{WorkflowName} has been assigned to you", str);
                 }
             }
 
@@ -393,7 +393,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderDueDatePast", "Reminder: Task {Task.Name} due {Task.AbsoluteDueDays} days ago", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderDueDatePast", "Reminder: Task {Task.Name} due {Task.AbsoluteDueDays} days ago", str);
                 }
             }
 
@@ -408,7 +408,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderStartDatePast", "Reminder: Task {Task.Name} should have started {Task.AbsoluteStartDays} days ago", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderStartDatePast", "Reminder: Task {Task.Name} should have started {Task.AbsoluteStartDays} days ago", str);
                 }
             }
 
@@ -423,7 +423,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderStartDateFuture", "Reminder: Task {Task.Name} due to start in {Task.AbsoluteStartDays} days", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemReminderStartDateFuture", "Reminder: Task {Task.Name} due to start in {Task.AbsoluteStartDays} days", str);
                 }
             }
             
@@ -438,7 +438,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "NewFile", "{File.Name} added to {File.Folder.Path}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "NewFile", "{File.Name} added to {File.Folder.Path}", str);
                 }
             }
 
@@ -458,7 +458,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "FileCopied", "{File.Name} copied to {File.Folder.Path}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "FileCopied", "{File.Name} copied to {File.Folder.Path}", str);
                 }
             }
 
@@ -478,7 +478,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "FileMoved", "{File.Name} moved to {File.Folder.Path}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "FileMoved", "{File.Name} moved to {File.Folder.Path}", str);
                 }
             }
 
@@ -496,7 +496,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>You can access the destination folder via the following link: <a href=""{Link}"">{Folder.Path}</a>. 
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "FilesMoved", "Files moved to {Folder.Path}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "FilesMoved", "Files moved to {Folder.Path}", str);
                 }
             }
 
@@ -513,7 +513,7 @@ You are receiving this email because a workflow has been assigned to you.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "FilesCheckedIn", "Files checked in", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "FilesCheckedIn", "Files checked in", str);
                 }
             }
 
@@ -525,7 +525,7 @@ You are receiving this email because a workflow has been assigned to you.
 The files that were changed were: <BR/>{FilesList}<BR/>
 The change message was: {ChangeMessage}.
 {EndOfEmail}</BODY></HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "FileChangeUserNotification", "You were mentioned in a file change!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "FileChangeUserNotification", "You were mentioned in a file change!", str);
                 }
             }
 
@@ -540,7 +540,7 @@ The change message was: {ChangeMessage}.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "NewFiles", "New files added", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "NewFiles", "New files added", str);
                 }
             }
             public static EmailTemplate NewTaskItemCreated
@@ -564,7 +564,7 @@ The change message was: {ChangeMessage}.
                     <A href=""{Link}"">Click here to open the oblazo Synergy location!</A><BR/>
                     <BR/>
                     {EndOfEmail}</BODY></HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "NewTaskItemCreated", "Task {Task.Name} created in {Task.ParentJob.Name}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "NewTaskItemCreated", "Task {Task.Name} created in {Task.ParentJob.Name}", str);
                 }
             }
 
@@ -592,7 +592,7 @@ The change message was: {ChangeMessage}.
 
                    <A href=""{Link}"">Click here to open the oblazo Synergy location!</A><BR/>
                    {EndOfEmail}</BODY></HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemUpdated", "Task {Task.Name} updated in {Task.ParentJob.Name}", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Task, "TaskItemUpdated", "Task {Task.Name} updated in {Task.ParentJob.Name}", str);
                 }
             }
 
@@ -607,7 +607,7 @@ The change message was: {ChangeMessage}.
                                     <br>
                                 {EndOfEmail}</BODY>     
                             </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.File, "FileCheckedOut", "{File.Name} checked out", @str);
+                    return new EmailTemplate(EmailTemplateCategory.File, "FileCheckedOut", "{File.Name} checked out", str);
                 }
             }
 
@@ -623,7 +623,7 @@ The change message was: {ChangeMessage}.
                                 <br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Folder, "NewFolder", "New folder created at {Folder.Path}!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Folder, "NewFolder", "New folder created at {Folder.Path}!", str);
                 }
             }
 
@@ -636,7 +636,7 @@ You are receiving this email because {Contact.Name} mentioned you in a change me
 The change message was: {ChangeMessage}.<BR/>
 Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
 {EndOfEmail}</BODY></HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelChangeUserNotification", "You were mentioned in a oblazo Model Project change!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelChangeUserNotification", "You were mentioned in a oblazo Model Project change!", str);
                 }
             }
 
@@ -649,7 +649,7 @@ You are receiving this email because {Contact.Name} mentioned you in a change me
 The change message was: {ChangeMessage}.<BR/>
 Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
 {EndOfEmail}</BODY></HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderChangeUserNotification", "You were mentioned in a Managed Folder change!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderChangeUserNotification", "You were mentioned in a Managed Folder change!", str);
                 }
             }
 
@@ -667,7 +667,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                                 <br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelCheckedIn", "oblazo Model Project {TDProject.Path} checked in!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelCheckedIn", "oblazo Model Project {TDProject.Path} checked in!", str);
                 }
             }
 
@@ -683,7 +683,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                                 <br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelCreated", "oblazo Model Project {TDProject.Path} created!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelCreated", "oblazo Model Project {TDProject.Path} created!", str);
                 }
             }
 
@@ -699,7 +699,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                                 <br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelCheckedOut", "oblazo Model Project {TDProject.Path} checked out!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.TDProject, "TDModelCheckedOut", "oblazo Model Project {TDProject.Path} checked out!", str);
                 }
             }
 
@@ -718,7 +718,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                                 <br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderCheckedIn", "Managed folder {Folder.Path} checked in!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderCheckedIn", "Managed folder {Folder.Path} checked in!", str);
                 }
             }
 
@@ -734,7 +734,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                                 <br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderCheckedOut", "Managed folder {Folder.Path} checked out!", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Folder, "FolderCheckedOut", "Managed folder {Folder.Path} checked out!", str);
                 }
             }
 
@@ -749,7 +749,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                                 <br>Please find the report file attached herewith.<br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Report, "ScheduledReport", "{ReportName} Report", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Report, "ScheduledReport", "{ReportName} Report", str);
                 }
             }
 
@@ -764,7 +764,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                                 <br>Please find the report file attached herewith.<br>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.Report, "ScheduledEntityTypeReport", "{ReportName} Report for {EntityType} '{EntityName}'", @str);
+                    return new EmailTemplate(EmailTemplateCategory.Report, "ScheduledEntityTypeReport", "{ReportName} Report for {EntityType} '{EntityName}'", str);
                 }
             }
 
@@ -783,7 +783,7 @@ Click here to visit the project: <A href=""{Link}"">{Link}</a><BR/>
                             If the oblazo Synergy client software has not already been installed, please contact your local system administrator: <b>{AdminContact.FirstName} {AdminContact.LastName} {AdminContact.Email}</b>
                             {EndOfEmail}</BODY>
                         </HTML>";
-                    return new EmailTemplate(EmailTemplateCategory.User, "NewUser", "Welcome to oblazo Synergy", @str);
+                    return new EmailTemplate(EmailTemplateCategory.User, "NewUser", "Welcome to oblazo Synergy", str);
                 }
             }
 
