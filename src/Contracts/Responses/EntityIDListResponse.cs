@@ -22,7 +22,7 @@ namespace Contracts.Responses
 		{
 		}
 		public EntityIDListResponse( int client_id, String error )
-			: base( (long)client_id, OperationResponseLevel.Error, error )
+			: base( client_id, OperationResponseLevel.Error, error )
 		{
 		}
 

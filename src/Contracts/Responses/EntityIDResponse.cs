@@ -25,7 +25,7 @@ namespace Contracts.Responses
 		{
 		}
 		public EntityIDResponse( int client_id, String error )
-			: base( (long)client_id, OperationResponseLevel.Error, error )
+			: base( client_id, OperationResponseLevel.Error, error )
 		{
 		}
 
