@@ -38,8 +38,8 @@ namespace Contracts
 			if (ret == null)
 			{
 				int last_slash = type_namespace.LastIndexOf("/");
-				string dd = type_namespace.Substring(last_slash + 1);
-				return typeof(Contracts.Data.EntityID).Assembly.GetType(dd + "." + type_name);
+				string prepended_ns = type_namespace.Substring(last_slash + 1);
+				return typeof(Contracts.Data.EntityID).Assembly.GetType(prepended_ns + "." + type_name);
 			}
 
 			return ret;
